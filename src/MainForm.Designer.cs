@@ -9,6 +9,8 @@ namespace OnTime
             if (disposing && (components != null))
             {
                 components.Dispose();
+                // Mono's NotifyIcon does not join the container, and its finalizer can hang the exit.
+                notifyIcon.Dispose();
             }
             base.Dispose(disposing);
         }

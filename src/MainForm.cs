@@ -51,7 +51,6 @@ namespace OnTime
             buttonQuit.MouseDown += new MouseEventHandler(disablefocus);
 
             buttonMinimize.MouseUp += new MouseEventHandler(buttonMinimize_Click);
-            buttonQuit.MouseUp += new MouseEventHandler(buttonQuit_Click);
         }
 
         private void disablefocus(object sender, MouseEventArgs e)
