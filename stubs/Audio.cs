@@ -29,12 +29,15 @@ namespace Microsoft.DirectX.AudioVideoPlayback
 
             // RIFF chunks after the 12-byte header: "fmt " holds the byte rate, "data" the samples.
             int byteRate = 0;
-            for (int pos = 12; pos + 8 <= wav.Length; pos += 8 + ((BitConverter.ToInt32(wav, pos + 4) + 1) & ~1))
+            int pos = 12;
+            while (pos + 8 <= wav.Length)
             {
                 string id = System.Text.Encoding.ASCII.GetString(wav, pos, 4);
                 int size = BitConverter.ToInt32(wav, pos + 4);
                 if (id == "fmt ") byteRate = BitConverter.ToInt32(wav, pos + 16);
                 else if (id == "data" && byteRate > 0) duration = TimeSpan.FromSeconds((double)size / byteRate);
+                // Chunks are padded to an even length.
+                pos += 8 + ((size + 1) & ~1);
             }
         }
 
