@@ -17,9 +17,14 @@ namespace OnTime
         Audio hourSound;
         RegistryKey regOption;
         /// <summary>
-        /// Target opacity from 0 to 1, read from the registry as a percentage.
+        /// Target opacity from 0 to 1, read from the registry as a percentage; fully opaque
+        /// until read.
         /// </summary>
-        double currentOpacity;
+        double currentOpacity = 1;
+        /// <summary>
+        /// When timerSync handed over or timer last ticked, to notice a new second or minute.
+        /// </summary>
+        DateTime lastTick;
         bool is_moving;
         Point initial_click_point;
 
@@ -61,7 +66,8 @@ namespace OnTime
         private void MainForm_Load(object sender, EventArgs e)
         {
             // If the key or any value is missing, the rest of this block is skipped and the form
-            // keeps its designer defaults.
+            // keeps its designer defaults, but is shown with the options button enabled. A missing
+            // Opacity counts as 100.
             try
             {
                 regOption = Registry.CurrentUser.OpenSubKey("OnTime");
@@ -83,7 +89,7 @@ namespace OnTime
                 TopMost = regOption.GetValue("TopMost").ToString().Equals("y");
 
                 // Stored as a percentage, e.g. 80 becomes 0.8.
-                currentOpacity = Convert.ToDouble(regOption.GetValue("Opacity")) / 100;
+                currentOpacity = Convert.ToDouble(regOption.GetValue("Opacity", 100)) / 100;
 
                 // Fade from 0 in 0.01 steps every 20 ms; at 0.8 this takes 80 ticks. The options
                 // button stays disabled until the fade ends.
@@ -96,12 +102,17 @@ namespace OnTime
                 
                 regOption.Close();
             }
-            catch { }
+            catch
+            {
+                buttonOptions.Enabled = true;
+                Opacity = currentOpacity;
+            }
 
             labelDate.Text = DateTime.Now.ToString("yyyy년 MM월 dd일 (ddd)");
             // Seconds show 00 until the synced timer takes over.
             labelTime.Text = DateTime.Now.ToString("tt hh시 mm분 00초");
 
+            lastTick = DateTime.Now;
             timerSync.Start();
             setSoundPath();
         }
@@ -110,7 +121,8 @@ namespace OnTime
         {
             Opacity += 0.01d;
 
-            if (Opacity.ToString().Equals(currentOpacity.ToString()))
+            // The summed steps are not exact, so the fade ends within half a step of the target.
+            if (Opacity >= currentOpacity - 0.005d)
             {
                 timerRising.Stop();
                 buttonOptions.Enabled = true;
@@ -121,8 +133,9 @@ namespace OnTime
         {
             // Polls every 1 ms until a new second begins, then hands over to the 1 s timer so its
             // ticks fall near second boundaries.
-            if (DateTime.Now.Millisecond.Equals(0))
+            if (!DateTime.Now.Second.Equals(lastTick.Second))
             {
+                lastTick = DateTime.Now;
                 timer.Start();
                 timerSync.Stop();
                 setSoundPath();
@@ -132,15 +145,19 @@ namespace OnTime
         private void timer_Tick(object sender, EventArgs e)
         {
             TextRefresh();
-            // At :58:00, reload the sounds so the hour file matches the coming hour.
-            if (DateTime.Now.Minute.Equals(58) && DateTime.Now.Second.Equals(0))
+            // Compared with the last tick's minute, so a new minute is noticed even when the timer
+            // skips its second 0.
+            DateTime now = DateTime.Now;
+            // At :58, reload the sounds so the hour file matches the coming hour.
+            if (now.Minute.Equals(58) && !lastTick.Minute.Equals(58))
             {
                 setSoundPath();
             }
-            if (checkBoxToggle.Checked && DateTime.Now.Minute.Equals(0) && DateTime.Now.Second.Equals(0))
+            if (checkBoxToggle.Checked && now.Minute.Equals(0) && !lastTick.Minute.Equals(0))
             {
                 playAlarm();
             }
+            lastTick = now;
         }
 
         private void TextRefresh()
@@ -151,6 +168,9 @@ namespace OnTime
 
         private void setSoundPath()
         {
+            // Releases the sounds loaded before.
+            if (dingdong != null) dingdong.Dispose();
+            if (hourSound != null) hourSound.Dispose();
             dingdong = new Audio(Application.StartupPath + @"\Sound\Dingdong.wav");
             dingdong.Open(Application.StartupPath + @"\Sound\Dingdong.wav");
             // "hh" gives the next hour on a 12-hour clock as two digits. 13:58 gives "02h.wav",

@@ -7,7 +7,7 @@ using System.Threading;
 
 namespace Microsoft.DirectX.AudioVideoPlayback
 {
-    public class Audio
+    public class Audio : IDisposable
     {
         string fileName;
         TimeSpan duration;
@@ -46,6 +46,11 @@ namespace Microsoft.DirectX.AudioVideoPlayback
             Console.WriteLine("Audio: playing " + fileName);
             // The timer fires on another thread, after Play() has returned.
             endTimer = new Timer(state => Ending?.Invoke(this, EventArgs.Empty), null, duration, Timeout.InfiniteTimeSpan);
+        }
+
+        public void Dispose()
+        {
+            endTimer?.Dispose();
         }
     }
 }

@@ -84,12 +84,8 @@ namespace OnTime.Tests
 
             Timer timer = Field<Timer>(form, "timer");
             Timer timerSync = Field<Timer>(form, "timerSync");
-            // The sync timer hands over only in the first millisecond of a second.
-            for (int tries = 0; tries < 5 && !timer.Enabled; tries++)
-            {
-                while (DateTime.Now.Millisecond != 0) { }
-                Call(form, "timerSync_Tick", this, EventArgs.Empty);
-            }
+            // The sync timer hands over when the next second begins.
+            PumpUntil(() => timer.Enabled, 2000);
             Assert.True(timer.Enabled);
             Assert.False(timerSync.Enabled);
 
@@ -114,7 +110,7 @@ namespace OnTime.Tests
         }
 
         [Fact]
-        public void MissingKeyKeepsDesignerDefaults()
+        public void MissingKeyKeepsDesignerDefaultsButShowsTheClock()
         {
             form.Show();
 
@@ -122,14 +118,27 @@ namespace OnTime.Tests
             Assert.False(form.checkBoxToggle.Checked);
             Assert.False(form.locked);
             Assert.False(form.TopMost);
-            Assert.Equal(0d, form.Opacity);
-            Assert.False(Field<Button>(form, "buttonOptions").Enabled);
+            Assert.Equal(1d, form.Opacity);
+            Assert.True(Field<Button>(form, "buttonOptions").Enabled);
+
+            // A missing Opacity value counts as 100.
+            Store();
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("OnTime", true))
+            {
+                key.DeleteValue("Opacity");
+            }
+            using (MainForm second = new MainForm())
+            {
+                second.Show();
+                Assert.Equal(1d, second.Opacity);
+            }
         }
 
         [Fact]
         public void RisingFadesInToStoredOpacityThenEnablesOptions()
         {
-            Store(rising: "y", opacity: 30);
+            // Summed 0.01 steps never print as 0.9.
+            Store(rising: "y", opacity: 90);
             form.Show();
             Button buttonOptions = Field<Button>(form, "buttonOptions");
             Assert.False(buttonOptions.Enabled);
@@ -137,7 +146,7 @@ namespace OnTime.Tests
             PumpUntil(() => buttonOptions.Enabled, 5000);
             Assert.True(buttonOptions.Enabled);
             Assert.False(Field<Timer>(form, "timerRising").Enabled);
-            Assert.Equal(0.3, form.Opacity, 2);
+            Assert.Equal(0.9, form.Opacity, 2);
         }
 
         [Fact]
@@ -145,6 +154,8 @@ namespace OnTime.Tests
         {
             Store(alarm: "y");
             form.Show();
+            // The chime comes from the 1 s timer, after the handover has loaded the sounds again.
+            PumpUntil(() => Field<Timer>(form, "timer").Enabled, 2000);
             TextWriter console = Console.Out;
             StringWriter output = new StringWriter();
             Console.SetOut(TextWriter.Synchronized(output));
