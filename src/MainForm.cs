@@ -20,7 +20,7 @@ namespace OnTime
         /// Target opacity from 0 to 1, read from the registry as a percentage; fully opaque
         /// until read.
         /// </summary>
-        double currentOpacity = 1;
+        double targetOpacity = 1;
         /// <summary>
         /// When timerSync handed over or timer last ticked, to notice a new second or minute.
         /// </summary>
@@ -89,7 +89,7 @@ namespace OnTime
                 TopMost = regOption.GetValue("TopMost").ToString().Equals("y");
 
                 // Stored as a percentage, e.g. 80 becomes 0.8.
-                currentOpacity = Convert.ToDouble(regOption.GetValue("Opacity", 100)) / 100;
+                targetOpacity = Convert.ToDouble(regOption.GetValue("Opacity", 100)) / 100;
 
                 // Fade from 0 in 0.01 steps every 20 ms; at 0.8 this takes 80 ticks. The options
                 // button stays disabled until the fade ends.
@@ -97,7 +97,7 @@ namespace OnTime
                 else
                 {
                     buttonOptions.Enabled = true;
-                    Opacity = currentOpacity;
+                    Opacity = targetOpacity;
                 }
                 
                 regOption.Close();
@@ -105,7 +105,7 @@ namespace OnTime
             catch
             {
                 buttonOptions.Enabled = true;
-                Opacity = currentOpacity;
+                Opacity = targetOpacity;
             }
 
             labelDate.Text = DateTime.Now.ToString("yyyy년 MM월 dd일 (ddd)");
@@ -122,7 +122,7 @@ namespace OnTime
             Opacity += 0.01d;
 
             // The summed steps are not exact, so the fade ends within half a step of the target.
-            if (Opacity >= currentOpacity - 0.005d)
+            if (Opacity >= targetOpacity - 0.005d)
             {
                 timerRising.Stop();
                 buttonOptions.Enabled = true;
