@@ -13,7 +13,7 @@ using Xunit;
 
 namespace OnTime.Tests
 {
-    // One test a job of PROJECT.md, through MainForm as MainProgram starts it.
+    // Each test drives one feature of the clock through MainForm, as MainProgram starts it.
     public class MainFormTests : IDisposable
     {
         [DllImport("__Internal")]
