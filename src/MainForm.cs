@@ -133,9 +133,10 @@ namespace OnTime
         {
             // Polls every 1 ms until a new second begins, then hands over to the 1 s timer so its
             // ticks fall near second boundaries.
-            if (!DateTime.Now.Second.Equals(lastTick.Second))
+            DateTime now = DateTime.Now;
+            if (!now.Second.Equals(lastTick.Second))
             {
-                lastTick = DateTime.Now;
+                lastTick = now;
                 timer.Start();
                 timerSync.Stop();
                 setSoundPath();
